@@ -62,6 +62,15 @@ namespace Chiave_Install.Properties
             }
         }
         
+        internal static byte[] Chiave_Config
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Chiave_Config", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
         internal static byte[] Chiave_XP_32
         {
             get
@@ -103,6 +112,15 @@ namespace Chiave_Install.Properties
             get
             {
                 object obj = ResourceManager.GetObject("Microsoft_WindowsAPICodePack_Shell", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        internal static byte[] Meadows_UI
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Meadows_UI", resourceCulture);
                 return ((byte[])(obj));
             }
         }
