@@ -155,6 +155,7 @@ namespace Chiave.Tests
         [Fact]
         public void OptionsLinksChiaveFilesToTheRunningProgram()
         {
+            Unlink();
             MainForm page = Open((MainWindow)Start(), "BtnOptions");
             try
             {
@@ -167,9 +168,14 @@ namespace Chiave.Tests
             }
             finally
             {
-                Registry.ClassesRoot.DeleteSubKeyTree(".chiave", false);
-                Registry.ClassesRoot.DeleteSubKeyTree("Chiave", false);
+                Unlink();
             }
+        }
+
+        internal static void Unlink()
+        {
+            Registry.ClassesRoot.DeleteSubKeyTree(".chiave", false);
+            Registry.ClassesRoot.DeleteSubKeyTree("Chiave", false);
         }
 
         [Fact]
