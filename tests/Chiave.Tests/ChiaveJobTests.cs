@@ -260,19 +260,19 @@ namespace Chiave.Tests
         {
             MainWindow start = (MainWindow)Start();
             MainForm page = Open(start, "BtnAbout");
-            Ui.Click(Ui.Find<PictureBox>(page, "PbEncry"));
+            Ui.Raise(Ui.Find<PictureBox>(page, "PbEncry"), "OnClick", EventArgs.Empty);
             Assert.Equal("Chiave: Encryption", MainForm.iInstance.Text);
-            Ui.Click(Ui.Find<PictureBox>(page, "PbDecry"));
+            Ui.Raise(Ui.Find<PictureBox>(page, "PbDecry"), "OnClick", EventArgs.Empty);
             Assert.Equal("Chiave: Decryption", MainForm.iInstance.Text);
             Assert.True(page.Visible);
 
-            Ui.Click(Ui.Find<PictureBox>(page, "PbBack"));
+            Ui.Raise(Ui.Find<PictureBox>(page, "PbBack"), "OnClick", EventArgs.Empty);
             Assert.True(page.IsDisposed);
             Assert.True(Ui.WaitFor(() => start.WindowState == FormWindowState.Normal));
 
             MainWindow.Instance = null;
             MainForm alone = MainForm.iInstance;
-            Ui.Click(Ui.Find<PictureBox>(alone, "PbBack"));
+            Ui.Raise(Ui.Find<PictureBox>(alone, "PbBack"), "OnClick", EventArgs.Empty);
             Assert.False(alone.Visible);
             Assert.NotNull(MainWindow.Instance);
             Assert.True(MainWindow.Instance.Visible);

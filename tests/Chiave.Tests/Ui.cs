@@ -36,11 +36,20 @@ namespace Chiave.Tests
         }
 
         /// <summary>
-        /// Clicks a control that has no PerformClick, such as MainForm's picture boxes.
+        /// Raises what the window system would, such as a click on a control that has no
+        /// PerformClick, a key press or a paint: calls the control's protected On method.
         /// </summary>
-        public static void Click(Control control)
+        public static void Raise(Control control, string method, EventArgs args)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            MethodInfo handler = control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null);
+            try
+            {
+                handler.Invoke(control, new object[] { args });
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
         }
     }
 }

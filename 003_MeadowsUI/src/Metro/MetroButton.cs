@@ -407,9 +407,9 @@ namespace Meadows.UI.Metro
             if(!Enabled)
             {
                 foreC = SystemColors.GrayText;
-                g.FillRectangle(new SolidBrush(Color.Gray), Bounds);
+                g.FillRectangle(new SolidBrush(Color.Gray), ClientRectangle);
             }
-            else g.FillRectangle(new SolidBrush(BackColor), Bounds);
+            else g.FillRectangle(new SolidBrush(BackColor), ClientRectangle);
             SolidBrush sb = new SolidBrush(foreC);
             if (_ButtonType == ButtonTypes.Button)
             {
