@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Meadows.UI.Metro;
@@ -186,7 +185,7 @@ namespace Chiave.Tests
         }
 
         [Fact]
-        public void FeedbackIsMailedToTheConfiguredServerAndAnEmptyMessageIsNot()
+        public void FeedbackIsMailedToTheConfiguredServerAndAnEmptyMessageOrNoServerIsTold()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 25250);
             listener.Start();
@@ -206,6 +205,11 @@ namespace Chiave.Tests
                 Assert.Contains("RCPT TO:<feedback@chiave.example>", received);
                 Assert.Contains("Chiave works well.", received);
                 Assert.Equal(1, received.Count(line => line.StartsWith("MAIL FROM:")));
+
+                listener.Stop();
+                message.Text = "Is anyone there?";
+                Ui.Find<MetroButton>(page, "BtnSend").PerformClick();
+                Assert.StartsWith("Not sent", Status(page));
             }
             finally
             {
