@@ -19,13 +19,18 @@ namespace Chiave_Install
 
             for (int i = 0; i < keyNames.Length; i++)
             {
+                // Each key on the path is closed once the next is open; the root stays open.
+                var parent = key;
                 key = key.OpenSubKey(keyNames[i]);
+                if (i > 0)
+                    parent.Close();
                 if (key == null)
                     return null;
                 if (i == keyNames.Length - 1)
                 {
                     // Environment names such as %SystemRoot% come back unexpanded, as stored.
-                    return key.GetValue(valueName, null, Microsoft.Win32.RegistryValueOptions.DoNotExpandEnvironmentNames);
+                    using (key)
+                        return key.GetValue(valueName, null, Microsoft.Win32.RegistryValueOptions.DoNotExpandEnvironmentNames);
                 }
             }
 
@@ -63,22 +68,25 @@ namespace Chiave_Install
                         // An existing value keeps its registry kind; only a new value is stored as
                         // DWORD.
                         var data = key.GetValue(valueName, null);
+                        // A DWORD is stored as a signed int, so a uint of 0x80000000 and up is
+                        // stored by its bits.
+                        var dword = value is uint ? (object)unchecked((int)(uint)value) : value;
                         // uint type will be represent in Hex
                         if (data == null)
                         {
-                            key.SetValue(valueName, value, Microsoft.Win32.RegistryValueKind.DWord);
+                            key.SetValue(valueName, dword, Microsoft.Win32.RegistryValueKind.DWord);
                         }
                         else
                         {
                             var regType = key.GetValueKind(valueName);
                             if (regType == Microsoft.Win32.RegistryValueKind.DWord)
                             {
-                                key.SetValue(valueName, value, Microsoft.Win32.RegistryValueKind.DWord);
+                                key.SetValue(valueName, dword, Microsoft.Win32.RegistryValueKind.DWord);
                             }
                             else if (regType == Microsoft.Win32.RegistryValueKind.Binary)
                             {
                                 // bit convertor
-                                uint temp = (uint)value;
+                                uint temp = Convert.ToUInt32(value);
                                 // Little-endian, so 0x12345678 is stored as bytes 78 56 34 12.
                                 byte[] bytes = new byte[4];
                                 //Default Little Endian
@@ -91,7 +99,7 @@ namespace Chiave_Install
                             else if (regType == Microsoft.Win32.RegistryValueKind.String)
                             {
                                 // Eight hex digits after an x, so 255 becomes "x000000FF".
-                                key.SetValue(valueName, "x" + ((uint)value).ToString("X8"));
+                                key.SetValue(valueName, "x" + Convert.ToUInt32(value).ToString("X8"));
                             }
                         }
                     }
@@ -102,6 +110,9 @@ namespace Chiave_Install
                     }
                 }
                 // The next missing subkey is created under this one, which keeps the path nested.
+                // The key above is closed then; the root stays open.
+                if (i > 0)
+                    root.Close();
                 root = key;
             }
 
@@ -120,14 +131,19 @@ namespace Chiave_Install
 
             for (int i = 0; i < keyNames.Length; i++)
             {
-                // A missing subkey anywhere on the path leaves nothing to delete.
+                // A missing subkey anywhere on the path leaves nothing to delete. Each key is closed
+                // once the next is open, and the last after the delete; the root stays open.
+                var parent = key;
                 key = key.OpenSubKey(keyNames[i], true);
+                if (i > 0)
+                    parent.Close();
                 if (key == null)
                     return;
                 if (i == keyNames.Length - 1)
                 {
                     // false: a missing value is not an error.
                     key.DeleteValue(valueName, false);
+                    key.Close();
                 }
             }
         }

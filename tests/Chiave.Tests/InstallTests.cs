@@ -60,6 +60,10 @@ namespace Chiave.Tests
             Assert.Equal("x000000FF", registry.Read(path, "Text"));
             registry.Write(path, "Bytes", 0x12345678u);
             Assert.Equal(new byte[] { 0x78, 0x56, 0x34, 0x12 }, registry.Read(path, "Bytes"));
+            registry.Write(path, "Text", DayOfWeek.Friday);
+            Assert.Equal("x00000005", registry.Read(path, "Text"));
+            registry.Write(path, "Bytes", DayOfWeek.Friday);
+            Assert.Equal(new byte[] { 5, 0, 0, 0 }, registry.Read(path, "Bytes"));
 
             Guid id = Guid.NewGuid();
             registry.Write(path, "Id", id);

@@ -72,13 +72,19 @@ namespace Chiave.Tests
         [Fact]
         public void ButtonPaintsEveryStateOfEveryType()
         {
-            MetroButton button = Place(new MetroButton());
+            MetroButton button = Place(new MetroButton { CheckedState = MetroButton.CheckedStates.UnChecked });
             foreach (MetroButton.ButtonTypes type in Enum.GetValues(typeof(MetroButton.ButtonTypes)))
             {
                 button.ButtonType = type;
                 button.Enabled = true;
                 Ui.Raise(button, "OnMouseLeave", EventArgs.Empty);
-                Paint(button);
+                Bitmap normal = Paint(button);
+                Color fill = normal.GetPixel(0, 0);
+                bool text = false;
+                for (int x = 0; x < normal.Width; x++)
+                    for (int y = 0; y < normal.Height; y++)
+                        text |= normal.GetPixel(x, y) != fill;
+                Assert.True(text, type + " shows its text");
                 Ui.Raise(button, "OnMouseEnter", EventArgs.Empty);
                 Assert.Equal(Color.Gainsboro.ToArgb(), Paint(button).GetPixel(2, 2).ToArgb());
                 Ui.Raise(button, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
@@ -87,6 +93,10 @@ namespace Chiave.Tests
                 // The gray fill covers the whole button, wherever it sits on its form.
                 Assert.Equal(Color.Gray.ToArgb(), Paint(button).GetPixel(2, 2).ToArgb());
             }
+            // A checked toggle button stays down.
+            button.Enabled = true;
+            button.CheckedState = MetroButton.CheckedStates.Checked;
+            Assert.Equal(Color.Black.ToArgb(), Paint(button).GetPixel(2, 2).ToArgb());
         }
 
         [Fact]
@@ -116,11 +126,11 @@ namespace Chiave.Tests
         [Fact]
         public void ProgressTextSizesTheControlToItsText()
         {
-            MetroProgress progress = Place(new MetroProgress { PreText = "Loading", PostText = "%" });
+            MetroProgress progress = Place(new MetroProgress { PreText = "Loading", PostText = "%", MinimumValue = 20, MaximumValue = 70 });
             progress.Value = 40;
+            // The new style shows at once: the text paint sizes the control.
             progress.ProgressStyle = MetroProgress.ProgressStyles.ProgressText;
             Assert.Equal(Color.Transparent, progress.BackColor);
-            Paint(progress);
             using (Graphics g = Graphics.FromImage(new Bitmap(1, 1)))
             {
                 SizeF text = g.MeasureString("Loading 40 %", progress.Font);
@@ -142,6 +152,33 @@ namespace Chiave.Tests
                 Assert.Equal(Color.Red.ToArgb(), bar.GetPixel(0, 7).ToArgb());
                 Assert.Equal(Color.Red.ToArgb(), bar.GetPixel(249, 7).ToArgb());
                 Assert.Equal(Color.Red.ToArgb(), bar.GetPixel(120, 14).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void ProgressBarFillsTheShareAboveItsMinimumUpToItsEnd()
+        {
+            MetroProgress progress = Place(new MetroProgress { MinimumValue = 10, MaximumValue = 20 });
+            progress.Value = 15;
+            Bitmap bar = Paint(progress);
+            Assert.Equal(progress.ForeColor.ToArgb(), bar.GetPixel(120, 7).ToArgb());
+            Assert.Equal(progress.BackColor.ToArgb(), bar.GetPixel(130, 7).ToArgb());
+            progress.Orientation = MetroProgress.Orientations.Vertical;
+            bar = Paint(progress);
+            Assert.Equal(progress.ForeColor.ToArgb(), bar.GetPixel(7, 130).ToArgb());
+            Assert.Equal(progress.BackColor.ToArgb(), bar.GetPixel(7, 120).ToArgb());
+
+            // A value left above a maximum lowered later fills the whole bar, one left below a
+            // minimum raised later none of it, and the paint ends.
+            MetroProgress unplaced = new MetroProgress { Value = 50 };
+            unplaced.MaximumValue = 0;
+            foreach (float limit in new[] { 0f, 60f })
+            {
+                unplaced.MinimumValue = unplaced.MaximumValue = limit;
+                System.Threading.Thread paint = new System.Threading.Thread(() => bar = Paint(unplaced)) { IsBackground = true };
+                paint.Start();
+                Assert.True(paint.Join(5000));
+                Assert.Equal((limit == 0 ? unplaced.ForeColor : unplaced.BackColor).ToArgb(), bar.GetPixel(249, 7).ToArgb());
             }
         }
     }

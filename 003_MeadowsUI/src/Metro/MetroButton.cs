@@ -69,7 +69,7 @@ namespace Meadows.UI.Metro
         /// <summary>
         /// Gets or sets the Button Text.
         /// </summary>
-        [DefaultValue("Text"), Browsable(true), Category("Command Appearance")]
+        [DefaultValue("MetroButton"), Browsable(true), Category("Command Appearance")]
         public string ButtonText
         {
             get
@@ -134,7 +134,7 @@ namespace Meadows.UI.Metro
         /// <summary>
         /// Gets or sets the Button Notes.
         /// </summary>
-        [Browsable(true), DefaultValue("NoteText"), Category("Command Appearance")]
+        [Browsable(true), DefaultValue("MetroNotes"), Category("Command Appearance")]
         public string NoteText
         {
             set
@@ -162,6 +162,7 @@ namespace Meadows.UI.Metro
                 // only the family, so it is regular style and 3 points smaller: the default 11.25
                 // pt bold gives 8.25 pt regular. A size of 3 points or less makes the Font
                 // constructor throw.
+                _NoteTextFont?.Dispose();
                 _NoteTextFont = new Font(base.Font.FontFamily, base.Font.Size - 3);
             }
             get
@@ -204,7 +205,11 @@ namespace Meadows.UI.Metro
             switch (state)
             {
                 case State.Normal:
-                    DrawNormalState(e.Graphics);
+                    // A checked toggle button stays down: it shows the pushed look until unchecked.
+                    if (_ButtonType == ButtonTypes.ToggleButton && _CheckedState == CheckedStates.Checked)
+                        DrawPushedState(e.Graphics);
+                    else
+                        DrawNormalState(e.Graphics);
                     break;
                 case State.Hover:
                     DrawHoverState(e.Graphics);
@@ -335,7 +340,7 @@ namespace Meadows.UI.Metro
             // Clear fills the whole surface with Gainsboro regardless of BackColor, so a
             // ClickLabel shows no transparency while hovered.
             g.Clear(Color.Gainsboro);
-            if(_ButtonType == ButtonTypes.Button)
+            if(_ButtonType == ButtonTypes.Button || _ButtonType == ButtonTypes.ToggleButton)
             {
                 // Centers the text; Width / 2 is integer division. Example: width 105 and text 80
                 // pixels wide give x = 52 - 40 = 12.
@@ -369,7 +374,7 @@ namespace Meadows.UI.Metro
             SolidBrush sb = new SolidBrush(Color.White);
 
             g.Clear(Color.Black);
-            if(_ButtonType == ButtonTypes.Button)
+            if(_ButtonType == ButtonTypes.Button || _ButtonType == ButtonTypes.ToggleButton)
             {
                 g.DrawString(_Text, Font, sb, new PointF(Width / 2 - FontSize.Width / 2, Height / 2 - FontSize.Height / 2));
             }
@@ -407,11 +412,11 @@ namespace Meadows.UI.Metro
             if(!Enabled)
             {
                 foreC = SystemColors.GrayText;
-                g.FillRectangle(new SolidBrush(Color.Gray), ClientRectangle);
+                using (SolidBrush fill = new SolidBrush(Color.Gray)) g.FillRectangle(fill, ClientRectangle);
             }
-            else g.FillRectangle(new SolidBrush(BackColor), ClientRectangle);
+            else using (SolidBrush fill = new SolidBrush(BackColor)) g.FillRectangle(fill, ClientRectangle);
             SolidBrush sb = new SolidBrush(foreC);
-            if (_ButtonType == ButtonTypes.Button)
+            if (_ButtonType == ButtonTypes.Button || _ButtonType == ButtonTypes.ToggleButton)
             {
                 g.DrawString(_Text, Font, sb, new PointF(Width / 2 - FontSize.Width / 2, Height / 2 - FontSize.Height / 2));
             }

@@ -81,7 +81,7 @@ namespace Meadows.UI.Metro
         /// <summary>
         /// Gets or Sets the border size of the progress.
         /// </summary>
-        [Browsable(true), DefaultValue(100), Category("Values")]
+        [Browsable(true), DefaultValue(1), Category("Values")]
         public int BorderSize
         {
             get
@@ -106,8 +106,9 @@ namespace Meadows.UI.Metro
             }
             set
             {
-                // Both styles divide by this, and float division by zero does not throw: a maximum
-                // of 0 gives infinity, or NaN when Value is also 0.
+                // Both styles divide by the range from MinimumValue to this, and float division by
+                // zero does not throw: an empty range gives infinity, which the bar shows full, or
+                // NaN when Value is at the minimum too.
                 iMax = value;
                 Refresh();
             }
@@ -253,7 +254,8 @@ namespace Meadows.UI.Metro
             {
                 // Text style makes the background transparent and sets the height to the font
                 // height. Bar style resets the size to 250 by 15, discarding any custom size, and
-                // leaves BackColor as it is.
+                // leaves BackColor as it is. The style is stored first, so each Refresh paints it.
+                iStyle = value;
                 if (value == ProgressStyles.ProgressText)
                 {
                     BackColor = Color.Transparent;
@@ -265,7 +267,6 @@ namespace Meadows.UI.Metro
                     Size = new Size(250, 15);
                     Refresh();
                 } 
-                    iStyle = value;
            
             }
         }
@@ -409,38 +410,41 @@ namespace Meadows.UI.Metro
             {
                 g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
                 g.PixelOffsetMode = PixelOffsetMode.HighQuality;
-                // The percentage is taken against the maximum alone, and the minimum is ignored.
-                // Example: value 25 with maximum 200 gives 12.5. float.ToString follows the
-                // current culture, so the decimal separator can vary.
-                string cvrtText = iPreText + " " + ((float)iValue / (float)(iMax) * 100).ToString() + " " + iPostText;
+                // The percentage is the value's share of the range from the minimum to the maximum.
+                // Example: value 25 with minimum 0 and maximum 200 gives 12.5. float.ToString
+                // follows the current culture, so the decimal separator can vary.
+                string cvrtText = iPreText + " " + ((float)(iValue - iMin) / (float)(iMax - iMin) * 100).ToString() + " " + iPostText;
                 Size = new System.Drawing.Size((int)g.MeasureString(cvrtText, Font).Width, (int)g.MeasureString(cvrtText, Font).Height);
                 SolidBrush sb = new SolidBrush(ForeColor);
                 g.DrawString(cvrtText, Font, sb, 0, 0);
+                sb.Dispose();
             }
             else if (iStyle == ProgressStyles.ProgressBar)
             {
-                g.FillRectangle(new SolidBrush(BackColor), 0, 0, Width, Height);
-                // ival is the percentage, and the filled length is that share of the width or
-                // height. Example: width 250, value 40 and maximum 100 give ival 40 and rects 100
-                // pixels.
-                var ival = (float)iValue / (float)(iMax) * 100;
+                using (SolidBrush back = new SolidBrush(BackColor)) g.FillRectangle(back, 0, 0, Width, Height);
+                // ival is the percentage of the range from the minimum to the maximum, and the
+                // filled length is that share of the width or height. Example: width 250, value 40,
+                // minimum 0 and maximum 100 give ival 40 and rects 100 pixels. A value left outside
+                // limits changed later fills all of the bar or none, so the loop below has an end.
+                var ival = Math.Max(0, Math.Min((float)(iValue - iMin) / (float)(iMax - iMin) * 100, 100));
                 if (iOrient == Orientations.Horizontal)
                 {
                     var rects = Width * ival / 100;
                     
                     // Starts from the last filled width, or from the target if the bar shrank, and
                     // draws growing rectangles in 0.01-pixel steps up to the target.
-                    for(float i = Math.Min(lastKnow, rects - iMin); i <= rects - iMin; i += 0.01f)
+                    using (SolidBrush fill = new SolidBrush(ForeColor))
+                    for(float i = Math.Min(lastKnow, rects); i <= rects; i += 0.01f)
                     {
-                    g.FillRectangle(new SolidBrush(ForeColor), 0, 0, i, Height);
-                    lastKnow = rects - iMin;
+                    g.FillRectangle(fill, 0, 0, i, Height);
+                    lastKnow = rects;
                     }
                 }
                 else
                 {
                     // Vertical bars grow upward from the bottom edge.
                     var rects = Height * ival / 100;
-                    g.FillRectangle(new SolidBrush(ForeColor), 0, Height - rects, Width, rects - iMin);
+                    using (SolidBrush fill = new SolidBrush(ForeColor)) g.FillRectangle(fill, 0, Height - rects, Width, rects);
                 }
                 if (iShowBorder)
                 {
@@ -450,11 +454,11 @@ namespace Meadows.UI.Metro
                     // row.
                     if(iBorderSize % 2 == 0)
                     {
-                    g.DrawRectangle(new Pen(BorderColor, iBorderSize), 0, 0, this.Width, this.Height);
+                    using (Pen border = new Pen(BorderColor, iBorderSize)) g.DrawRectangle(border, 0, 0, this.Width, this.Height);
                     }
                     else
                     {
-                        g.DrawRectangle(new Pen(BorderColor, iBorderSize), 0, 0, this.Width - 1, this.Height - 1);
+                        using (Pen border = new Pen(BorderColor, iBorderSize)) g.DrawRectangle(border, 0, 0, this.Width - 1, this.Height - 1);
                     }
                 }
             }
@@ -493,8 +497,8 @@ namespace Meadows.UI.Metro
         }
         #endregion
         /// <summary>
-        /// Fill width reached by the previous horizontal paint, in pixels after subtracting the
-        /// minimum; the next paint starts its loop from here.
+        /// Fill width reached by the previous horizontal paint, in pixels; the next paint starts
+        /// its loop from here.
         /// </summary>
         float lastKnow = 0f;
         #region Component Designer generated code
