@@ -107,8 +107,8 @@ namespace Meadows.UI.Metro
             set
             {
                 // Both styles divide by the range from MinimumValue to this, and float division by
-                // zero does not throw: an empty range gives infinity, which the bar shows full, or
-                // NaN when Value is at the minimum too.
+                // zero does not throw: an empty range gives an infinite share, which the bar shows
+                // full above the limit and empty below it, or NaN when Value is at the limit.
                 iMax = value;
                 Refresh();
             }
