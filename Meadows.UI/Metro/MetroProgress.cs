@@ -413,38 +413,39 @@ namespace Meadows.UI.Metro
                 // The percentage is the value's share of the range from the minimum to the maximum.
                 // Example: value 25 with minimum 0 and maximum 200 gives 12.5. float.ToString
                 // follows the current culture, so the decimal separator can vary.
-                string cvrtText = iPreText + " " + ((float)(iValue - iMin) / (float)(iMax - iMin) * 100).ToString() + " " + iPostText;
-                Size = new System.Drawing.Size((int)g.MeasureString(cvrtText, Font).Width, (int)g.MeasureString(cvrtText, Font).Height);
+                string progressText = iPreText + " " + ((iValue - iMin) / (iMax - iMin) * 100).ToString() + " " + iPostText;
+                Size = new System.Drawing.Size((int)g.MeasureString(progressText, Font).Width, (int)g.MeasureString(progressText, Font).Height);
                 SolidBrush sb = new SolidBrush(ForeColor);
-                g.DrawString(cvrtText, Font, sb, 0, 0);
+                g.DrawString(progressText, Font, sb, 0, 0);
                 sb.Dispose();
             }
             else if (iStyle == ProgressStyles.ProgressBar)
             {
                 using (SolidBrush back = new SolidBrush(BackColor)) g.FillRectangle(back, 0, 0, Width, Height);
-                // ival is the percentage of the range from the minimum to the maximum, and the
-                // filled length is that share of the width or height. Example: width 250, value 40,
-                // minimum 0 and maximum 100 give ival 40 and rects 100 pixels. A value left outside
-                // limits changed later fills all of the bar or none, so the loop below has an end.
-                var ival = Math.Max(0, Math.Min((float)(iValue - iMin) / (float)(iMax - iMin) * 100, 100));
+                // percent is the percentage of the range from the minimum to the maximum, and
+                // fillLength is that share of the width or height. Example: width 250, value 40,
+                // minimum 0 and maximum 100 give percent 40 and fillLength 100 pixels. A value left
+                // outside limits changed later fills all of the bar or none, so the loop below has
+                // an end.
+                var percent = Math.Max(0, Math.Min((iValue - iMin) / (iMax - iMin) * 100, 100));
                 if (iOrient == Orientations.Horizontal)
                 {
-                    var rects = Width * ival / 100;
+                    var fillLength = Width * percent / 100;
                     
                     // Starts from the last filled width, or from the target if the bar shrank, and
                     // draws growing rectangles in 0.01-pixel steps up to the target.
                     using (SolidBrush fill = new SolidBrush(ForeColor))
-                    for(float i = Math.Min(lastKnow, rects); i <= rects; i += 0.01f)
+                    for(float i = Math.Min(lastFillLength, fillLength); i <= fillLength; i += 0.01f)
                     {
                     g.FillRectangle(fill, 0, 0, i, Height);
-                    lastKnow = rects;
+                    lastFillLength = fillLength;
                     }
                 }
                 else
                 {
                     // Vertical bars grow upward from the bottom edge.
-                    var rects = Height * ival / 100;
-                    using (SolidBrush fill = new SolidBrush(ForeColor)) g.FillRectangle(fill, 0, Height - rects, Width, rects);
+                    var fillLength = Height * percent / 100;
+                    using (SolidBrush fill = new SolidBrush(ForeColor)) g.FillRectangle(fill, 0, Height - fillLength, Width, fillLength);
                 }
                 if (iShowBorder)
                 {
@@ -500,7 +501,7 @@ namespace Meadows.UI.Metro
         /// Fill width reached by the previous horizontal paint, in pixels; the next paint starts
         /// its loop from here.
         /// </summary>
-        float lastKnow = 0f;
+        float lastFillLength = 0f;
         #region Component Designer generated code
 
         /// <summary> 
