@@ -64,7 +64,7 @@ namespace Meadows.UI.Metro
         /// Back color saved while the type is not ClickLabel, so it can be restored on leaving
         /// ClickLabel, whose background is forced to Transparent.
         /// </summary>
-        private Color _xbcol;
+        private Color _SavedBackColor;
 
         /// <summary>
         /// Gets or sets the Button Text.
@@ -97,14 +97,14 @@ namespace Meadows.UI.Metro
                 // color. Example: a Blue button set to ClickLabel saves Blue and goes Transparent;
                 // setting CommandLink afterwards restores Blue. Since the initial type is Button,
                 // the first assignment always saves a color.
-                if (_ButtonType != ButtonTypes.ClickLabel) _xbcol = BackColor;
+                if (_ButtonType != ButtonTypes.ClickLabel) _SavedBackColor = BackColor;
                 if (value == ButtonTypes.ClickLabel)
                 {
                     BackColor = Color.Transparent;
                 }
                 else
                 {
-                    BackColor = _xbcol;
+                    BackColor = _SavedBackColor;
                 }
                 _ButtonType = value;
                 Refresh();
@@ -328,7 +328,7 @@ namespace Meadows.UI.Metro
         {
             g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
             g.PixelOffsetMode = PixelOffsetMode.HighQuality;
-            SizeF FontSize = g.MeasureString(_Text, Font);
+            SizeF TextSize = g.MeasureString(_Text, Font);
             SizeF NoteTextSize = g.MeasureString(_NoteText, _NoteTextFont);
             Color foreC = ForeColor;
             if (!Enabled)
@@ -344,7 +344,7 @@ namespace Meadows.UI.Metro
             {
                 // Centers the text; Width / 2 is integer division. Example: width 105 and text 80
                 // pixels wide give x = 52 - 40 = 12.
-                g.DrawString(_Text, Font, sb, new PointF(Width / 2 - FontSize.Width / 2, Height / 2 - FontSize.Height / 2));
+                g.DrawString(_Text, Font, sb, new PointF(Width / 2 - TextSize.Width / 2, Height / 2 - TextSize.Height / 2));
             }
             else if(_ButtonType == ButtonTypes.CommandLink)
             {
@@ -352,7 +352,7 @@ namespace Meadows.UI.Metro
                 // and it is centered vertically. Example: a 25-pixel title and a 17-pixel note in
                 // a 34-pixel control give height 38 and Y = 17 - 19 = -2. The title is drawn at y
                 // -2 and the note at 36 - 17 = 19, indented one pixel more than the title.
-                Rectangle rect = new Rectangle(0, 0, (int)Math.Max(FontSize.Width, NoteTextSize.Width), (int)(FontSize.Height + NoteTextSize.Height) - 4);
+                Rectangle rect = new Rectangle(0, 0, (int)Math.Max(TextSize.Width, NoteTextSize.Width), (int)(TextSize.Height + NoteTextSize.Height) - 4);
                 rect.Y = Height / 2 - rect.Height / 2;
                 g.DrawString(_Text, Font, sb, rect.Left + offset + 10, rect.Top + offset);
                 g.DrawString(_NoteText, _NoteTextFont, sb, rect.Left + 11 + offset, rect.Bottom - (int)NoteTextSize.Height + offset);
@@ -360,7 +360,7 @@ namespace Meadows.UI.Metro
             }
             if (_ButtonType == ButtonTypes.ClickLabel) 
             {
-              g.DrawString(_Text, Font, sb, new PointF(Width / 2 - FontSize.Width / 2, Height / 2 - FontSize.Height / 2));
+              g.DrawString(_Text, Font, sb, new PointF(Width / 2 - TextSize.Width / 2, Height / 2 - TextSize.Height / 2));
             }
             sb.Dispose();
         }
@@ -368,7 +368,7 @@ namespace Meadows.UI.Metro
         {
             g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
             g.PixelOffsetMode = PixelOffsetMode.HighQuality;
-            SizeF FontSize = g.MeasureString(_Text, Font);
+            SizeF TextSize = g.MeasureString(_Text, Font);
             SizeF NoteTextSize = g.MeasureString(_NoteText, _NoteTextFont);
             // Pushed ignores ForeColor and BackColor: it is always white text on black.
             SolidBrush sb = new SolidBrush(Color.White);
@@ -376,11 +376,11 @@ namespace Meadows.UI.Metro
             g.Clear(Color.Black);
             if(_ButtonType == ButtonTypes.Button || _ButtonType == ButtonTypes.ToggleButton)
             {
-                g.DrawString(_Text, Font, sb, new PointF(Width / 2 - FontSize.Width / 2, Height / 2 - FontSize.Height / 2));
+                g.DrawString(_Text, Font, sb, new PointF(Width / 2 - TextSize.Width / 2, Height / 2 - TextSize.Height / 2));
             }
             else if(_ButtonType == ButtonTypes.CommandLink)
             {
-                Rectangle rect = new Rectangle(0, 0, (int)Math.Max(FontSize.Width, NoteTextSize.Width), (int)(FontSize.Height + NoteTextSize.Height) - 4);
+                Rectangle rect = new Rectangle(0, 0, (int)Math.Max(TextSize.Width, NoteTextSize.Width), (int)(TextSize.Height + NoteTextSize.Height) - 4);
                 rect.Y = Height / 2 - rect.Height / 2;
                 g.DrawString(_Text, Font, sb, rect.Left + offset + 10, rect.Top + offset);
                 g.DrawString(_NoteText, _NoteTextFont, sb, rect.Left + 11 + offset, rect.Bottom - (int)NoteTextSize.Height + offset);
@@ -388,7 +388,7 @@ namespace Meadows.UI.Metro
             }
             if (_ButtonType == ButtonTypes.ClickLabel)
             {
-                g.DrawString(_Text, Font, sb, new PointF(Width / 2 - FontSize.Width / 2, Height / 2 - FontSize.Height / 2));
+                g.DrawString(_Text, Font, sb, new PointF(Width / 2 - TextSize.Width / 2, Height / 2 - TextSize.Height / 2));
             }
             sb.Dispose();
         }
@@ -404,7 +404,7 @@ namespace Meadows.UI.Metro
         {
             g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
             g.PixelOffsetMode = PixelOffsetMode.HighQuality;
-            SizeF FontSize = g.MeasureString(_Text, Font);
+            SizeF TextSize = g.MeasureString(_Text, Font);
             SizeF NoteTextSize = g.MeasureString(_NoteText, _NoteTextFont);
             // Normal and Disabled both come through here; a disabled control shows gray text over
             // a gray fill instead of the configured colors.
@@ -418,11 +418,11 @@ namespace Meadows.UI.Metro
             SolidBrush sb = new SolidBrush(foreC);
             if (_ButtonType == ButtonTypes.Button || _ButtonType == ButtonTypes.ToggleButton)
             {
-                g.DrawString(_Text, Font, sb, new PointF(Width / 2 - FontSize.Width / 2, Height / 2 - FontSize.Height / 2));
+                g.DrawString(_Text, Font, sb, new PointF(Width / 2 - TextSize.Width / 2, Height / 2 - TextSize.Height / 2));
             }
             else if (_ButtonType == ButtonTypes.CommandLink)
             {
-                Rectangle rect = new Rectangle(0, 0, (int)Math.Max(FontSize.Width, NoteTextSize.Width), (int)(FontSize.Height + NoteTextSize.Height) - 4);
+                Rectangle rect = new Rectangle(0, 0, (int)Math.Max(TextSize.Width, NoteTextSize.Width), (int)(TextSize.Height + NoteTextSize.Height) - 4);
                 rect.Y = Height / 2 - rect.Height / 2;
                 g.DrawString(_Text, Font, sb, rect.Left + offset + 10, rect.Top + offset);
                 g.DrawString(_NoteText, _NoteTextFont, sb, rect.Left + 11 + offset, rect.Bottom - (int)NoteTextSize.Height + offset);
@@ -430,7 +430,7 @@ namespace Meadows.UI.Metro
             }
             if (_ButtonType == ButtonTypes.ClickLabel)
             {
-                g.DrawString(_Text, Font, sb, new PointF(Width / 2 - FontSize.Width / 2, Height / 2 - FontSize.Height / 2));
+                g.DrawString(_Text, Font, sb, new PointF(Width / 2 - TextSize.Width / 2, Height / 2 - TextSize.Height / 2));
             }
             sb.Dispose();
         }
