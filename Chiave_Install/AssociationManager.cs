@@ -10,14 +10,14 @@ namespace Chiave_Install
         /// </summary>
         public string[] CheckAssociation(string progId, params string[] extensions)
         {
-            List<string> l = new List<string>();
+            List<string> unlinked = new List<string>();
             foreach (string extension in extensions)
             {
                 FileAssociationInfo fai = new FileAssociationInfo(extension);
                 if (!fai.Exists || fai.ProgID != progId)
-                    l.Add(extension);
+                    unlinked.Add(extension);
             }
-            return l.ToArray();
+            return unlinked.ToArray();
         }
 
         public void Associate(string progId, string executablePath, params string[] extensions)

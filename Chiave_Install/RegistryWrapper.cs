@@ -43,7 +43,7 @@ namespace Chiave_Install
         public void Write(string path, string valueName, object value)
         {
             var key = Microsoft.Win32.Registry.ClassesRoot;
-            var root = key;
+            var parent = key;
             var keyNames = path.Split('\\');
 
             if (keyNames == null || keyNames.Length == 0)
@@ -55,7 +55,7 @@ namespace Chiave_Install
                 // is created under the key above it.
                 key = key.OpenSubKey(keyNames[i], true);
                 if (key == null)
-                    key = root.CreateSubKey(keyNames[i]);
+                    key = parent.CreateSubKey(keyNames[i]);
 
                 if (i == keyNames.Length - 1)
                 {
@@ -112,8 +112,8 @@ namespace Chiave_Install
                 // The next missing subkey is created under this one, which keeps the path nested.
                 // The key above is closed then; the root stays open.
                 if (i > 0)
-                    root.Close();
-                root = key;
+                    parent.Close();
+                parent = key;
             }
 
             if (key != null)
