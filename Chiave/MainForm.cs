@@ -39,7 +39,7 @@ namespace Chiave
             ToolTip EncryButtonTip = new ToolTip();
             EncryButtonTip.SetToolTip(PbEncry, "Opens Encyrption Window");
             ToolTip DecryButtonTip = new ToolTip();
-            EncryButtonTip.SetToolTip(PbDecry, "Opens Decyrption Window");
+            DecryButtonTip.SetToolTip(PbDecry, "Opens Decyrption Window");
             // The constructor sets only icon, title and picture; the page itself is added in
             // MainForm_Load. About and Feedback hide PicBack instead of setting a picture.
             if (ThisMode == Mode.Encryption)
