@@ -410,11 +410,11 @@ namespace Meadows.UI.Metro
             {
                 g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
                 g.PixelOffsetMode = PixelOffsetMode.HighQuality;
-                // The percentage is the value's share of the range from the minimum to the maximum.
                 // Example: value 25 with minimum 0 and maximum 200 gives 12.5. float.ToString
                 // follows the current culture, so the decimal separator can vary.
-                string progressText = iPreText + " " + ((iValue - iMin) / (iMax - iMin) * 100).ToString() + " " + iPostText;
-                Size = new System.Drawing.Size((int)g.MeasureString(progressText, Font).Width, (int)g.MeasureString(progressText, Font).Height);
+                string progressText = iPreText + " " + Percentage.ToString() + " " + iPostText;
+                SizeF textSize = g.MeasureString(progressText, Font);
+                Size = new System.Drawing.Size((int)textSize.Width, (int)textSize.Height);
                 SolidBrush sb = new SolidBrush(ForeColor);
                 g.DrawString(progressText, Font, sb, 0, 0);
                 sb.Dispose();
@@ -422,12 +422,11 @@ namespace Meadows.UI.Metro
             else if (iStyle == ProgressStyles.ProgressBar)
             {
                 using (SolidBrush back = new SolidBrush(BackColor)) g.FillRectangle(back, 0, 0, Width, Height);
-                // percent is the percentage of the range from the minimum to the maximum, and
-                // fillLength is that share of the width or height. Example: width 250, value 40,
-                // minimum 0 and maximum 100 give percent 40 and fillLength 100 pixels. A value left
-                // outside limits changed later fills all of the bar or none, so the loop below has
-                // an end.
-                var percent = Math.Max(0, Math.Min((iValue - iMin) / (iMax - iMin) * 100, 100));
+                // percent is the percentage kept within 0..100, and fillLength is that share of the
+                // width or height. Example: width 250, value 40, minimum 0 and maximum 100 give
+                // percent 40 and fillLength 100 pixels. A value left outside limits changed later
+                // fills all of the bar or none, so the loop below has an end.
+                var percent = Math.Max(0, Math.Min(Percentage, 100));
                 if (iOrient == Orientations.Horizontal)
                 {
                     var fillLength = Width * percent / 100;
@@ -502,6 +501,10 @@ namespace Meadows.UI.Metro
         /// its loop from here.
         /// </summary>
         float lastFillLength = 0f;
+        /// <summary>
+        /// The value's share of the range from the minimum to the maximum, as a percentage.
+        /// </summary>
+        float Percentage => (iValue - iMin) / (iMax - iMin) * 100;
         #region Component Designer generated code
 
         /// <summary> 
